@@ -1,7 +1,3 @@
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
-using Squirrel;
-
 namespace Squirrel
 {
     public enum ShortcutOption
